@@ -1,0 +1,8 @@
+namespace Profile.Core.Queries.Abstractions.Configuration;
+
+public enum QueryProviderType
+{
+    SqlServer,
+    PostgreSql,
+    MySql
+}
